@@ -60,7 +60,7 @@ namespace StreamPicker
         {
             // The query asks for up to 100 streams of the configured game, and only one page is
             // read.
-            var twitchRequest = $"https://api.twitch.tv/kraken/streams?limit=100&game={ConfigurationManager.AppSettings["TwitchGame"]}&client_id={ConfigurationManager.AppSettings["TwitchClientId"]}";
+            var twitchRequest = $"{ConfigurationManager.AppSettings["TwitchApiUrl"]}/streams?limit=100&game={ConfigurationManager.AppSettings["TwitchGame"]}&client_id={ConfigurationManager.AppSettings["TwitchClientId"]}";
 
             if (!(WebRequest.Create(twitchRequest) is HttpWebRequest request)) return;
             request.Method = "GET";
@@ -84,7 +84,7 @@ namespace StreamPicker
 
         public ChallongeAPI ParticipantList(string tournament)
         {
-            var challongeRequest = $"https://api.challonge.com/v1/tournaments/{tournament}/participants.json?api_key={ConfigurationManager.AppSettings["ChallongeApiKey"]}";
+            var challongeRequest = $"{ConfigurationManager.AppSettings["ChallongeApiUrl"]}/tournaments/{tournament}/participants.json?api_key={ConfigurationManager.AppSettings["ChallongeApiKey"]}";
 
             if (!(WebRequest.Create(challongeRequest) is HttpWebRequest request)) return null;
             request.Method = "GET";
@@ -136,8 +136,8 @@ namespace StreamPicker
             labelAlphaScore.Text = "0";
             textBoxBravoName.Text = "";
             labelBravoScore.Text = "0";
-            Assets.SaveImageToAsset(_assets.AlphaLogo, "http://challonge.com/assets/challonge_fireball_dark_blue.png");
-            Assets.SaveImageToAsset(_assets.BravoLogo, "http://challonge.com/assets/challonge_fireball_dark_blue.png");
+            Assets.SaveImageToAsset(_assets.AlphaLogo, ConfigurationManager.AppSettings["DefaultLogoUrl"]);
+            Assets.SaveImageToAsset(_assets.BravoLogo, ConfigurationManager.AppSettings["DefaultLogoUrl"]);
         }
 
         void OnExit(object sender, EventArgs e)
