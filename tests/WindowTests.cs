@@ -159,10 +159,13 @@ namespace StreamPicker.Tests
             Assert.Equal("0", Find<Label>("labelBravoScore").Text);
             Assert.Equal("0", File.ReadAllText("Assets/BravoScore.txt"));
 
+            Find<Button>("buttonBravoAdd").PerformClick();
             Find<Button>("buttonClear").PerformClick();
 
             Assert.Equal("0", Find<Label>("labelAlphaScore").Text);
             Assert.Equal("0", File.ReadAllText("Assets/AlphaScore.txt"));
+            Assert.Equal("0", Find<Label>("labelBravoScore").Text);
+            Assert.Equal("0", File.ReadAllText("Assets/BravoScore.txt"));
         }
 
         [Fact]
