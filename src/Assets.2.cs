@@ -62,18 +62,17 @@ namespace StreamPicker
 
         public static void SaveImageToAsset(string path, string imgUrl)
         {
-            var image = DownloadImage(imgUrl);
             // The file is always written as PNG, whatever format the source image has.
-            image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            using (var image = DownloadImage(imgUrl))
+                image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
         }
 
         private static Image DownloadImage(string imgUrl)
         {
-            // The stream is disposed when this method returns, while the returned Image was built
-            // from it.
+            // An Image reads its stream for as long as it lives, so the bytes are kept in a
+            // MemoryStream that stays open.
             using (var client = new WebClient())
-            using (var stream = client.OpenRead(imgUrl))
-                return Image.FromStream(stream);
+                return Image.FromStream(new MemoryStream(client.DownloadData(imgUrl)));
         }
 
         public static void WriteToAsset(string path, string text)

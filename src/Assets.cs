@@ -1,4 +1,5 @@
-namespace StreamPicker {
+// An earlier Assets, kept in its own namespace beside the one that the window uses.
+namespace StreamPicker.Legacy {
     using System;
     using System.IO;
     using System.Net;

@@ -1,4 +1,5 @@
-namespace StreamPicker {
+// An earlier ChallongeAPI, kept in its own namespace beside the one that the window uses.
+namespace StreamPicker.Legacy {
     using System.Collections.Generic;
     using System.Linq;
     using System.Net;

@@ -1,4 +1,5 @@
-namespace StreamPicker {
+// An earlier Participant, kept in its own namespace beside the one that the window uses.
+namespace StreamPicker.Legacy {
     using System;
     using Newtonsoft.Json.Linq;
     public class Participant {

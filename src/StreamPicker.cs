@@ -65,9 +65,18 @@ namespace StreamPicker
             if (!(WebRequest.Create(twitchRequest) is HttpWebRequest request)) return;
             request.Method = "GET";
             request.Accept = "application/json";
-            // GetResponse throws on HTTP error statuses, so a failed request ends in an exception,
-            // not in this return.
-            if (!(request.GetResponse() is HttpWebResponse response)) return;
+            // GetResponse throws on HTTP error statuses and when the service can't be reached; the
+            // list is then left empty, so the window still opens.
+            WebResponse webResponse;
+            try
+            {
+                webResponse = request.GetResponse();
+            }
+            catch (WebException)
+            {
+                return;
+            }
+            if (!(webResponse is HttpWebResponse response)) return;
 
             TwitchAPI twitchApi;
             using (var sr = new StreamReader(response.GetResponseStream()))
@@ -259,15 +268,15 @@ namespace StreamPicker
 
         private void comboBoxAlpha_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Looks up the logo URL by the participant's name, and only participants with misc
-            // info are in the dictionary.
-            Assets.SaveImageToAsset(_assets.AlphaLogo, _challongeApi.ParticipantDictionary[comboBoxAlpha.SelectedItem.ToString()]);
+            // Looks up the logo URL by the participant's name; only participants with misc info are
+            // in the dictionary, and the others get the default logo.
+            Assets.SaveImageToAsset(_assets.AlphaLogo, _challongeApi.ParticipantDictionary.TryGetValue(comboBoxAlpha.SelectedItem.ToString(), out var alphaLogo) ? alphaLogo : ConfigurationManager.AppSettings["DefaultLogoUrl"]);
             textBoxAlphaName.Text = Assets.ParseName(comboBoxAlpha.SelectedItem.ToString());
         }
 
         private void comboBoxBravo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Assets.SaveImageToAsset(_assets.BravoLogo, _challongeApi.ParticipantDictionary[comboBoxBravo.SelectedItem.ToString()]);
+            Assets.SaveImageToAsset(_assets.BravoLogo, _challongeApi.ParticipantDictionary.TryGetValue(comboBoxBravo.SelectedItem.ToString(), out var bravoLogo) ? bravoLogo : ConfigurationManager.AppSettings["DefaultLogoUrl"]);
             textBoxBravoName.Text = Assets.ParseName(comboBoxBravo.SelectedItem.ToString());
         }
 

@@ -17,16 +17,21 @@ namespace StreamPicker.Tests
     /// </summary>
     public class StandIns : IDisposable
     {
-        private readonly Process _server;
+        private readonly string _stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+        private Process _server;
 
         public StandIns()
         {
-            var stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory("Assets");
-            Environment.SetEnvironmentVariable("PATH", $"{stubs}:{Environment.GetEnvironmentVariable("PATH")}");
+            Environment.SetEnvironmentVariable("PATH", $"{_stubs}:{Environment.GetEnvironmentVariable("PATH")}");
             Environment.SetEnvironmentVariable("LIVESTREAMER_LOG", Path.GetFullPath("livestreamer.log"));
-            _server = Process.Start(new ProcessStartInfo("python3", $"\"{stubs}/server.py\"") { UseShellExecute = false });
+            Start();
+        }
+
+        public void Start()
+        {
+            _server = Process.Start(new ProcessStartInfo("python3", $"\"{_stubs}/server.py\"") { UseShellExecute = false });
             for (var tries = 0; ; tries++)
             {
                 try
@@ -44,15 +49,18 @@ namespace StreamPicker.Tests
         public void Dispose()
         {
             _server.Kill();
+            _server.WaitForExit();
         }
     }
 
     public class WindowTests : IClassFixture<StandIns>, IDisposable
     {
+        private readonly StandIns _standIns;
         private readonly StreamPicker _window = new StreamPicker();
 
-        public WindowTests()
+        public WindowTests(StandIns standIns)
         {
+            _standIns = standIns;
             File.Delete("livestreamer.log");
             _window.Show();
         }
@@ -100,6 +108,19 @@ namespace StreamPicker.Tests
 
             var rows = grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
             Assert.Equal(new[] { "1080p|60|Scrims all night|nova_quill", "720p|30|Ranked climb|Blue_Fox" }, rows);
+
+            // Without the service the window still opens, and Refresh empties the list.
+            _standIns.Dispose();
+            try
+            {
+                new StreamPicker().Dispose();
+                Find<Button>("RefreshButton").PerformClick();
+                Assert.Equal(0, grid.Rows.Count);
+            }
+            finally
+            {
+                _standIns.Start();
+            }
         }
 
         [Fact]
@@ -195,6 +216,11 @@ namespace StreamPicker.Tests
             Assert.Equal("Phoe", File.ReadAllText("Assets/AlphaName.txt"));
             Assert.Equal(40, LogoWidth("Bravo"));
             Assert.Equal("Wolf", File.ReadAllText("Assets/BravoName.txt"));
+
+            // A participant without misc info gets the default logo.
+            Find<ComboBox>("comboBoxBravo").SelectedIndex = 2;
+            Assert.Equal(24, LogoWidth("Bravo"));
+            Assert.Equal("Orcs", File.ReadAllText("Assets/BravoName.txt"));
         }
 
         [Fact]
