@@ -28,7 +28,7 @@ namespace StreamPicker
         /// Finds the player window that is showing the piped stream, so only that player is closed
         /// and not other instances of the same program.
         /// </summary>
-        private static Process EndProcess()
+        private static Process FindPlayerProcess()
         {
             return Process.GetProcesses().FirstOrDefault(instance =>
                 instance.ProcessName == "mpc-hc64" && instance.MainWindowTitle.Contains("stdin"));
@@ -39,7 +39,7 @@ namespace StreamPicker
             // Only plain channel names are passed on, because the name is put into a cmd.exe
             // command line and any other character could change the command.
             if (name == null || !Regex.IsMatch(name, "^[A-Za-z0-9_]+$")) return;
-            var oldRunner = EndProcess();
+            var oldRunner = FindPlayerProcess();
             var livestreamer = new ProcessStartInfo
             {
                 WindowStyle = ProcessWindowStyle.Hidden,
@@ -154,7 +154,7 @@ namespace StreamPicker
             // Builds a new Assets, which reads the file paths from config again while the process
             // is exiting.
             _assets = new Assets();
-            var oldRunner = EndProcess();
+            var oldRunner = FindPlayerProcess();
             oldRunner?.Kill();
         }
 
