@@ -32,8 +32,7 @@ namespace StreamPicker
             foreach (var participantJToken in jsonObj)
             {
                 // Each array element wraps its fields inside a "participant" object.
-                var participant = (JObject)participantJToken["participant"];
-                var p = new Participant(participant);
+                var p = new Participant(participantJToken["participant"]);
                 ParticipantList.Add(p);
 
                 // Participants without misc info are listed but have no logo entry.
